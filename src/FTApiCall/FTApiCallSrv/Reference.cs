@@ -78,6 +78,7 @@ namespace FTApiCall.FTApiCallSrv {
         public UserCreationClient() {
         }
         
+#if NETFRAMEWORK
         public UserCreationClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
         }
@@ -90,6 +91,7 @@ namespace FTApiCall.FTApiCallSrv {
                 base(endpointConfigurationName, remoteAddress) {
         }
         
+#endif
         public UserCreationClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }

@@ -1,0 +1,1 @@
+CREATE TABLE IF NOT EXISTS TblFtApiSessionId (cSessionid VARCHAR2(100))
