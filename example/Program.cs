@@ -16,4 +16,4 @@ var loConnection = new OracleConnection("Data Source=ftapi.db");
 new OracleDataAdapter(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "TblFtApiSessionId.sql")), loConnection).Fill(new DataTable());
 
 var loFTApiCall = new FTApiCallCls { loConnection = loConnection };
-Console.WriteLine(loFTApiCall.LimitRequest(EncUserName, EncPassword, args[0], string.Empty, args[3], args[4], args[5], double.Parse(args[6], CultureInfo.InvariantCulture)));
+Console.WriteLine(loFTApiCall.LimitRequest(EncUserName, EncPassword, args[0], "YOUR_ACCESS_KEY", args[3], args[4], args[5], double.Parse(args[6], CultureInfo.InvariantCulture)));

@@ -47,8 +47,9 @@ namespace FTApiCall
                 UserName = Model.Encryption.EncryptionAlgorithm.Decrypt<AesManaged>(EncUserName);
                 string Password = Model.Encryption.EncryptionAlgorithm.Decrypt<AesManaged>(EncPassword);
                 var client = new FTApiCallSrv.UserCreationClient(CreateBasicHttpBinding(EndPointAddress), new EndpointAddress(new Uri(EndPointAddress)));
-                string strloginreq = "63=FT1.0|64=101|67=" + UserName + "|68=" + Password + "|51=4|391=" + UserName + "-" + (DateTime.Now.ToString("ddMMyyH Hmmss")) + "|395=203.0.113.221";
+                string strloginreq = "63=FT1.0|64=101|67=" + UserName + "|68=" + Password + "|51=4|391=" + UserName + "-" + (DateTime.Now.ToString("ddMMyyHHmmss")) + "|395=203.0.113.221";
                 var result = client.Login(strloginreq);
+                client.Close();
                 string[] ResponseSplit = result.Split('|');
                 if (result.Contains("|19=User has already logged in"))
                 {
@@ -84,7 +85,7 @@ namespace FTApiCall
 
         public string LimitRequest(string EncUserName, string EncPassword, string EndPointAddress, string key,string ClientCode, string ProductId, string GroupId, double Amount) 
         {
-            string SessionID = CallFtApiSession(EncUserName, EncPassword,"YOUR_ACCESS_KEY", EndPointAddress);
+            string SessionID = CallFtApiSession(EncUserName, EncPassword, key, EndPointAddress);
             if (SessionID.Substring(0, 2) != "99") return SessionID;
             SessionID = SessionID.Substring(3);
             string FundTransactionID = Guid.NewGuid().ToString().Replace("-", "").PadRight(20, '0').Substring(0, 20);
@@ -99,8 +100,9 @@ namespace FTApiCall
                 var resultstring = client.UpdatePGLimits(strLimitRequest);
                 string[] ResponseSplit1 = resultstring.Split('|');
                 if (resultstring.Contains("|18=1|")) strreturn = "99~" + ResponseSplit1[4].Replace("19=", "");
-                else return "01~" + ResponseSplit1[4].Replace("19=", "");
+                else { client.Close(); return "01~" + ResponseSplit1[4].Replace("19=", ""); }
             }
+            client.Close();
             return strreturn;
         }
 

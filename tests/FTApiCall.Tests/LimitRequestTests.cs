@@ -35,11 +35,11 @@ namespace FTApiCall.Tests
         }
 
         #region private methods
-        private string LimitRequest(string Password, OracleConnection Connection)
+        private string LimitRequest(string Password, OracleConnection Connection, string key = "YOUR_ACCESS_KEY")
         {
             var loFTApiCall = new FTApiCallCls { loConnection = Connection };
             return loFTApiCall.LimitRequest(EncryptionAlgorithm.Encrypt<AesManaged>("user1"), EncryptionAlgorithm.Encrypt<AesManaged>(Password),
-                EndPointAddress, string.Empty, "CL001", "PRD1,PRD2", "GRP1", 5000);
+                EndPointAddress, key, "CL001", "PRD1,PRD2", "GRP1", 5000);
         }
 
         private string StoredSessionID()
@@ -73,6 +73,7 @@ namespace FTApiCall.Tests
         [Fact]
         public void ErrorsComeBackAsZeroOne()
         {
+            Assert.Equal("01~You do not have rights to access this method", LimitRequest("pass1", loConnection, string.Empty));
             Assert.Equal("01~Connection not estabilished", LimitRequest("pass1", null));
             Assert.Equal("01~Invalid user id or password", LimitRequest("wrong", loConnection));
 

@@ -34,14 +34,14 @@ namespace Model.Encryption
         public static string Encrypt<T>(string value)
             where T : SymmetricAlgorithm, new()
         {
-            DeriveBytes rgb = new Rfc2898DeriveBytes(PASS, Encoding.Unicode.GetBytes(SALT));
+            using DeriveBytes rgb = new Rfc2898DeriveBytes(PASS, Encoding.Unicode.GetBytes(SALT));
 
-            SymmetricAlgorithm algorithm = new T();
+            using SymmetricAlgorithm algorithm = new T();
 
             byte[] rgbKey = rgb.GetBytes(algorithm.KeySize >> 3);
             byte[] rgbIV = rgb.GetBytes(algorithm.BlockSize >> 3);
 
-            ICryptoTransform transform = algorithm.CreateEncryptor(rgbKey, rgbIV);
+            using ICryptoTransform transform = algorithm.CreateEncryptor(rgbKey, rgbIV);
 
             using (MemoryStream buffer = new MemoryStream())
             {
@@ -70,14 +70,14 @@ namespace Model.Encryption
         public static string Decrypt<T>(string text)
             where T : SymmetricAlgorithm, new()
         {
-            DeriveBytes rgb = new Rfc2898DeriveBytes(PASS, Encoding.Unicode.GetBytes(SALT));
+            using DeriveBytes rgb = new Rfc2898DeriveBytes(PASS, Encoding.Unicode.GetBytes(SALT));
 
-            SymmetricAlgorithm algorithm = new T();
+            using SymmetricAlgorithm algorithm = new T();
 
             byte[] rgbKey = rgb.GetBytes(algorithm.KeySize >> 3);
             byte[] rgbIV = rgb.GetBytes(algorithm.BlockSize >> 3);
 
-            ICryptoTransform transform = algorithm.CreateDecryptor(rgbKey, rgbIV);
+            using ICryptoTransform transform = algorithm.CreateDecryptor(rgbKey, rgbIV);
 
             using (MemoryStream buffer = new MemoryStream(System.Convert.FromBase64String(text)))
             {
