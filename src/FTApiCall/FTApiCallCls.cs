@@ -20,7 +20,7 @@ namespace FTApiCall
         private BasicHttpBinding CreateBasicHttpBinding(string EndPointAddress)
         {
             BasicHttpBinding binding = new BasicHttpBinding();
-            binding.MaxReceivedMessageSize = 2147483647;
+            binding.MaxReceivedMessageSize = Int32.MaxValue;
             binding.ReaderQuotas.MaxArrayLength = Int32.MaxValue;
             binding.ReaderQuotas.MaxStringContentLength = Int32.MaxValue;
             binding.MaxBufferSize = Int32.MaxValue;
