@@ -93,8 +93,7 @@ namespace FTApiCall
             string strreturn = string.Empty;
             foreach (string ID in ProductId.Split(','))
             {
-                string ID1 = ID; 
-                string strLimitRequest = "63=FT1.0|64=303|67=" + UserName + "|4=" + SessionID + "|201=" + ClientCode + "|202=" + GroupId + "|251=" + Amount + "|252=" + FundTransactionID + "|253=" + ID1;
+                string strLimitRequest = "63=FT1.0|64=303|67=" + UserName + "|4=" + SessionID + "|201=" + ClientCode + "|202=" + GroupId + "|251=" + Amount + "|252=" + FundTransactionID + "|253=" + ID;
                 string CheckSum = GenerateCheckSum(strLimitRequest);
                 strLimitRequest = strLimitRequest + "|999=" + CheckSum;
                 var resultstring = client.UpdatePGLimits(strLimitRequest);
@@ -117,7 +116,7 @@ namespace FTApiCall
                 long  iSum = strChars.Length;
                 long i = 0;
                 uint iTotalSum = 0;
-                while (i < iSum)  iTotalSum += (uint)strChars[i++];
+                while (i < iSum)  iTotalSum += strChars[i++];
                 iTotalSum = iTotalSum % 256;
                 strReturn = iTotalSum.ToString("d3");
             }
