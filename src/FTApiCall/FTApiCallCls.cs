@@ -97,9 +97,9 @@ namespace FTApiCall
                 string CheckSum = GenerateCheckSum(strLimitRequest);
                 strLimitRequest = strLimitRequest + "|999=" + CheckSum;
                 var resultstring = client.UpdatePGLimits(strLimitRequest);
-                string[] ResponseSplit1 = resultstring.Split('|');
-                if (resultstring.Contains("|18=1|")) strreturn = "99~" + ResponseSplit1[4].Replace("19=", "");
-                else { client.Close(); return "01~" + ResponseSplit1[4].Replace("19=", ""); }
+                string[] ResponseSplit = resultstring.Split('|');
+                if (resultstring.Contains("|18=1|")) strreturn = "99~" + ResponseSplit[4].Replace("19=", "");
+                else { client.Close(); return "01~" + ResponseSplit[4].Replace("19=", ""); }
             }
             client.Close();
             return strreturn;
@@ -113,10 +113,10 @@ namespace FTApiCall
             try {
 
                 char[] strChars = strRequestString.ToCharArray();
-                long  iSum = strChars.Length;
+                long  iLength = strChars.Length;
                 long i = 0;
                 uint iTotalSum = 0;
-                while (i < iSum)  iTotalSum += strChars[i++];
+                while (i < iLength)  iTotalSum += strChars[i++];
                 iTotalSum = iTotalSum % 256;
                 strReturn = iTotalSum.ToString("d3");
             }
